@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using SomeRandomProgram.Code;
+
+namespace SomeRandomProgram.Code
+{
+    /// <summary>
+    /// Reads and writes the entry list in %AppData%\\QPC\\Data.json; each edit rewrites the whole
+    /// file.
+    /// </summary>
+    public class DataManager
+    {
+        string folderDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC";
+        string dataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\Data.json";
+        public QPCaseForm parent;
+
+        public ProgramElement[] GetAllStoredPrograms()
+        {
+            if (File.Exists(dataPath))
+            {
+                string[] allProgramLines = File.ReadAllLines(dataPath);
+                ProgramElement[] result = JsonConvert.DeserializeObject<ProgramElement[]>(string.Join("", allProgramLines));
+                return result;
+            }
+            // Null means no data file exists yet; callers must handle it.
+            return null;
+        }
+        public void EditProgramData(ProgramElement newData)
+        {
+            if (Directory.Exists(folderDirectory))
+            {
+                if (File.Exists(dataPath))
+                {
+                    List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
+                    // Every matching entry is replaced, not only the first.
+                    for (int i = 0; i < allProgramLines.Count; i++)
+                    {
+                        if (allProgramLines[i].ExePath == newData.ExePath)
+                        {
+                            allProgramLines[i] = newData;
+                        }
+                        else if (allProgramLines[i].Year == newData.Year &&
+                        allProgramLines[i].Month == newData.Month &&
+                        allProgramLines[i].Day == newData.Day &&
+                        allProgramLines[i].Hour == newData.Hour &&
+                        allProgramLines[i].Minute == newData.Minute)
+                        {
+                            allProgramLines[i] = newData;
+                        }
+                    }
+                    string modifiedJSON = JsonConvert.SerializeObject(allProgramLines, Formatting.Indented);
+                    File.WriteAllText(dataPath, modifiedJSON);
+                }
+            }
+
+        }
+
+        public void RemoveProgramData(ProgramElement element)
+        {
+            if (Directory.Exists(folderDirectory))
+            {
+                if (File.Exists(dataPath))
+                {
+                    List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
+                    // RemoveAt while i still advances skips the element that slides into slot i.
+                    for (int i = 0; i < allProgramLines.Count; i++)
+                    {
+                        if (allProgramLines[i].ExePath == element.ExePath)
+                        {
+                            allProgramLines.RemoveAt(i);
+                        }
+                    }
+                    string modifiedJSON = JsonConvert.SerializeObject(allProgramLines, Formatting.Indented);
+                    File.WriteAllText(dataPath, modifiedJSON);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds one entry unless one with the same ExePath exists, in which case the user is told
+        /// and nothing is written.
+        /// </summary>
+        public void StoreProgramData(ProgramElement element)
+        {
+            if (!Directory.Exists(folderDirectory)) { Directory.CreateDirectory(folderDirectory); }
+            if (File.Exists(dataPath))
+            {
+                List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
+                bool repeated = false;
+                foreach (ProgramElement p in allProgramLines)
+                {
+                    if (p.ExePath == element.ExePath) { repeated = true; }
+                }
+                if (repeated)
+                {
+                    MessageBox.Show("This program is already added!", "Can't add this program", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                allProgramLines.Add(element);
+                string modifiedJSON = JsonConvert.SerializeObject(allProgramLines, Formatting.Indented);
+                File.WriteAllText(dataPath, modifiedJSON);
+            }
+            else
+            {
+                // Creates the file with a one-element array, without indentation.
+                string newData = JsonConvert.SerializeObject(new ProgramElement[] { element });
+                File.Create(dataPath).Close();
+                File.WriteAllText(dataPath, newData);
+            }
+        }
+
+        /// <summary>
+        /// Reads Data\\Settings.json next to the executable and splits it on '\n'; returns null
+        /// when it is missing.
+        /// </summary>
+        public static string[] SettingsToStringArray()
+        {
+            string appDataDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string settingsPath = System.IO.Path.Combine(appDataDirectory, "Data", "Settings.json");
+            if (Directory.Exists(appDataDirectory))
+            {
+                if (File.Exists(settingsPath))
+                {
+                    string allSettingsText = File.ReadAllText(settingsPath);
+                    return allSettingsText.Split('\n');
+                }
+            }
+            return null;
+        }
+
+        public static Bitmap ByteToBitmap(byte[] input)
+        {
+            using (var ms = new MemoryStream(input))
+            {
+                // An empty array gives null instead of an exception from the Bitmap constructor.
+                if(ms.Length > 0)
+                    return new Bitmap(ms);
+                else
+                    return null;
+            }
+        }
+
+        public static byte[] BitmapToByte(Bitmap input)
+        {
+            using (var ms = new MemoryStream())
+            {
+                input.Save(ms, ImageFormat.Bmp);
+                return ms.ToArray();
+            }
+        }
+        /// <summary>
+        /// Scales to the given height while keeping the aspect ratio; 1024x512 at height 256 gives
+        /// 512x256. Disposes the input image.
+        /// </summary>
+        public static Image ScaleImage(Image image, int height)
+        {
+            double ratio = (double)height / image.Height;
+            int newWidth = (int)(image.Width * ratio);
+            int newHeight = (int)(image.Height * ratio);
+
+            Bitmap newImage = new Bitmap(newWidth, newHeight);
+            using (Graphics gr = Graphics.FromImage(newImage))
+            {
+                gr.DrawImage(image, 0, 0, newWidth, newHeight);
+            }
+            image.Dispose();
+            return newImage;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+
+namespace SomeRandomProgram.Code
+{
+    public static class Integrity
+    {
+        /// <summary>
+        /// Reads Data.json and parses it as a list; a missing file or bad JSON throws.
+        /// </summary>
+        public static void CheckDataFile()
+        {
+            string sourcePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC";
+            List<ProgramElement> elements = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\Data.json"));
+        }
+    }
+}

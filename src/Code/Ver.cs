@@ -1,0 +1,65 @@
+namespace SomeRandomProgram.Code
+{
+    public class Ver
+    {
+        /// <summary>
+        /// Compares this against other field by field, most significant first; the first differing
+        /// field decides. Returns 1 when all four match, 2 when this is newer, 0 when this is
+        /// older. Throws if other is null.
+        /// </summary>
+        public int Equal(Ver other)
+        {
+            int st = 1;
+            if (other.major != major)
+            {
+                if (other.major < major)
+                {
+                    return 2;
+                }
+                else
+                {
+                    return 0;
+                }
+            }
+            if (other.minor != minor)
+            {
+                if (other.minor < minor)
+                {
+                    return 2;
+                }
+                else
+                {
+                    return 0;
+                }
+            }
+            if (other.build != build)
+            {
+                if (other.build < build)
+                {
+                    return 2;
+                }
+                else
+                {
+                    return 0;
+                }
+            }
+            if (other.reversion != reversion)
+            {
+                if (other.reversion < reversion)
+                {
+                    st = 2;
+                }
+                else
+                {
+                    return 0;
+                }
+            }
+            return st;
+        }
+
+        public int major = 1;
+        public int minor = 1;
+        public int build = 1;
+        public int reversion = 1;
+    }
+}
