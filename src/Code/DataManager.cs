@@ -37,21 +37,20 @@ namespace SomeRandomProgram.Code
                 if (File.Exists(dataPath))
                 {
                     List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
-                    // Every matching entry is replaced, not only the first.
-                    for (int i = 0; i < allProgramLines.Count; i++)
+                    // Only one entry is replaced: the one with the same ExePath, else, when the
+                    // path was changed, the one with the same added time.
+                    int i = allProgramLines.FindIndex(p => p.ExePath == newData.ExePath);
+                    if (i < 0)
                     {
-                        if (allProgramLines[i].ExePath == newData.ExePath)
-                        {
-                            allProgramLines[i] = newData;
-                        }
-                        else if (allProgramLines[i].Year == newData.Year &&
-                        allProgramLines[i].Month == newData.Month &&
-                        allProgramLines[i].Day == newData.Day &&
-                        allProgramLines[i].Hour == newData.Hour &&
-                        allProgramLines[i].Minute == newData.Minute)
-                        {
-                            allProgramLines[i] = newData;
-                        }
+                        i = allProgramLines.FindIndex(p => p.Year == newData.Year &&
+                        p.Month == newData.Month &&
+                        p.Day == newData.Day &&
+                        p.Hour == newData.Hour &&
+                        p.Minute == newData.Minute);
+                    }
+                    if (i >= 0)
+                    {
+                        allProgramLines[i] = newData;
                     }
                     string modifiedJSON = JsonConvert.SerializeObject(allProgramLines, Formatting.Indented);
                     File.WriteAllText(dataPath, modifiedJSON);
@@ -67,8 +66,8 @@ namespace SomeRandomProgram.Code
                 if (File.Exists(dataPath))
                 {
                     List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
-                    // RemoveAt while i still advances skips the element that slides into slot i.
-                    for (int i = 0; i < allProgramLines.Count; i++)
+                    // Walks backwards so that RemoveAt skips no element.
+                    for (int i = allProgramLines.Count - 1; i >= 0; i--)
                     {
                         if (allProgramLines[i].ExePath == element.ExePath)
                         {

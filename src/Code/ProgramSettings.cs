@@ -31,6 +31,12 @@ namespace SomeRandomProgram.Code
 
         public bool NotifyUpdates = true;
 
+        /// <summary>
+        /// Base address of the version server: the version file is VersionServer/main/OV.txt and
+        /// the download page is VersionServer itself.
+        /// </summary>
+        public string VersionServer = "https://downloads.example/QPCase";
+
         //Colors
         public string DepthBackground;
         public string OverallBackground;
@@ -62,6 +68,7 @@ namespace SomeRandomProgram.Code
             Front = result.Front;
             Text = result.Text;
             NotifyUpdates = result.NotifyUpdates;
+            VersionServer = result.VersionServer;
         }
 
         public void EditSettings(ProgramSettings @new)

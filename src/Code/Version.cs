@@ -19,19 +19,29 @@ namespace SomeRandomProgram.Code
             {
                 string tempPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\temp.txt";
                 WebClient c = new WebClient();
-                c.DownloadFile("https://downloads.example/QPCase/main/OV.txt", tempPath);
+                c.DownloadFile(Server() + "/main/OV.txt", tempPath);
                 string latestVersion = File.ReadAllLines(tempPath)[0];
                 File.Delete(tempPath);
                 // The non-short-circuit '&' still evaluates FixVersion when canNotify is false;
                 // only inequality is tested, not which is newer.
                 if (latestVersion != String.Empty && latestVersion != FixVersion(Application.ProductVersion) & canNotify)
                     if (MessageBox.Show("There is a update aviable!\nDo you want to update?", "Outdated version", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                        System.Diagnostics.Process.Start("https://downloads.example/QPCase");
+                        System.Diagnostics.Process.Start(Server());
             }
             catch
             {
                 MessageBox.Show("Something went wrong checking the program version!", "Error", MessageBoxButtons.OK);
             }
+        }
+
+        /// <summary>
+        /// The VersionServer setting of Data\\Settings.json.
+        /// </summary>
+        static string Server()
+        {
+            ProgramSettings settings = new ProgramSettings();
+            settings.GetSettings();
+            return settings.VersionServer;
         }
 
         /// <summary>
@@ -47,7 +57,7 @@ namespace SomeRandomProgram.Code
             {
                 string tempPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\temp.txt";
                 WebClient c = new WebClient();
-                c.DownloadFile("https://downloads.example/QPCase/main/OV.txt", tempPath);
+                c.DownloadFile(Server() + "/main/OV.txt", tempPath);
                 string latestVersion = File.ReadAllLines(tempPath)[0];
                 File.Delete(tempPath);
                 if (latestVersion != String.Empty)
@@ -149,10 +159,10 @@ namespace SomeRandomProgram.Code
             }
 
             Ver o = ToVer(output);
-            // Makes a network request and may show an error box; "<error>" would make ToVer throw.
-            Ver local = ToVer(GetVersion());
+            // Makes a network request and may show an error box; on "<error>" no mark is added.
+            string latest = GetVersion();
 
-            if((o.Equal(local) == 2)) 
+            if(latest != "<error>" && (o.Equal(ToVer(latest)) == 2)) 
             {
                 output += " PREVIEW";
             }

@@ -50,7 +50,7 @@ namespace SomeRandomProgram.Windows
             this.NameTextbox.Size = new System.Drawing.Size(257, 13);
             this.NameTextbox.TabIndex = 1;
             this.NameTextbox.Text = "Name";
-            this.NameTextbox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ValidateName);
+            this.NameTextbox.Leave += new System.EventHandler(this.ValidateName);
             // 
             // PathLabel
             // 
@@ -72,7 +72,7 @@ namespace SomeRandomProgram.Windows
             this.PathTextbox.Size = new System.Drawing.Size(257, 13);
             this.PathTextbox.TabIndex = 3;
             this.PathTextbox.Text = "C:\\program.exe";
-            this.PathTextbox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ValidatePath);
+            this.PathTextbox.Leave += new System.EventHandler(this.ValidatePath);
             // 
             // PathButton
             // 
@@ -122,7 +122,7 @@ namespace SomeRandomProgram.Windows
             this.CustomIconTextbox.Size = new System.Drawing.Size(257, 13);
             this.CustomIconTextbox.TabIndex = 6;
             this.CustomIconTextbox.Text = "C:\\icon.png";
-            this.CustomIconTextbox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ValidateIcon);
+            this.CustomIconTextbox.Leave += new System.EventHandler(this.ValidateIcon);
             // 
             // hint1
             // 

@@ -112,7 +112,7 @@ namespace SomeRandomProgram.Windows
         }
         private void ValidateName(object sender, EventArgs e)
         {
-            // Runs on KeyPress, so it sees the text before the typed key lands.
+            // Runs when the box is left, once the typed text is in.
             if (string.IsNullOrEmpty(this.NameTextbox.Text) || this.program.GetProgramName() == NameTextbox.Text) { this.NameTextbox.Text = this.program.GetProgramName(); }
         }
 
