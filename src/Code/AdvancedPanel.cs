@@ -45,8 +45,8 @@ namespace SomeRandomProgram.Code
         protected override void OnPaint(PaintEventArgs e)
         {
             // OnPaint always paints the gradient, whatever Render holds.
-            LinearGradientBrush lgb = new LinearGradientBrush(ClientRectangle, GradientTopColor, GradientBottomColor, GradientAngle);
-            e.Graphics.FillRectangle(lgb, ClientRectangle);
+            using (LinearGradientBrush lgb = new LinearGradientBrush(ClientRectangle, GradientTopColor, GradientBottomColor, GradientAngle))
+                e.Graphics.FillRectangle(lgb, ClientRectangle);
             base.OnPaint(e);
         }
 

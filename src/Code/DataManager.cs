@@ -137,8 +137,11 @@ namespace SomeRandomProgram.Code
             using (var ms = new MemoryStream(input))
             {
                 // An empty array gives null instead of an exception from the Bitmap constructor.
+                // The returned copy doesn't need the stream, which GDI+ reads for as long as the
+                // Bitmap made from it lives.
                 if(ms.Length > 0)
-                    return new Bitmap(ms);
+                    using (Bitmap loaded = new Bitmap(ms))
+                        return new Bitmap(loaded);
                 else
                     return null;
             }

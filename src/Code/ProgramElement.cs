@@ -47,8 +47,11 @@ namespace SomeRandomProgram.Code
             }
             else
             {
-                // Used when customIcon is null or empty.
-                return Icon.ExtractAssociatedIcon(this.ExePath).ToBitmap(); 
+                // Used when customIcon is null or empty; a file that is gone gets the standard
+                // application icon.
+                if (!File.Exists(this.ExePath)) return SystemIcons.Application.ToBitmap();
+                using (Icon icon = Icon.ExtractAssociatedIcon(this.ExePath))
+                    return icon.ToBitmap();
             }
         }
     }

@@ -18,8 +18,8 @@ namespace SomeRandomProgram.Code
             try
             {
                 string tempPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\temp.txt";
-                WebClient c = new WebClient();
-                c.DownloadFile(Server() + "/main/OV.txt", tempPath);
+                using (WebClient c = new WebClient())
+                    c.DownloadFile(Server() + "/main/OV.txt", tempPath);
                 string latestVersion = File.ReadAllLines(tempPath)[0];
                 File.Delete(tempPath);
                 // The non-short-circuit '&' still evaluates FixVersion when canNotify is false;
@@ -56,8 +56,8 @@ namespace SomeRandomProgram.Code
             try
             {
                 string tempPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\temp.txt";
-                WebClient c = new WebClient();
-                c.DownloadFile(Server() + "/main/OV.txt", tempPath);
+                using (WebClient c = new WebClient())
+                    c.DownloadFile(Server() + "/main/OV.txt", tempPath);
                 string latestVersion = File.ReadAllLines(tempPath)[0];
                 File.Delete(tempPath);
                 if (latestVersion != String.Empty)
@@ -88,9 +88,9 @@ namespace SomeRandomProgram.Code
                 {
                     if (d[i] != "0")
                     {
-                        if ((i + 1) < d.Length)
+                        if (output.EndsWith("."))
                         {
-                            if (d[i + 1] != "0")
+                            if (Array.FindIndex(d, i + 1, p => p != "0") >= 0)
                             {
                                 output += d[i] + ((i + 1 < d.Length) ? "." : "");
                             }
@@ -100,9 +100,9 @@ namespace SomeRandomProgram.Code
                     }
                     else
                     {
-                        if ((i + 1) < d.Length)
+                        if (output.EndsWith("."))
                         {
-                            if (d[i + 1] != "0")
+                            if (Array.FindIndex(d, i + 1, p => p != "0") >= 0)
                             {
                                 output += d[i] + ((i + 1 < d.Length) ? "." : "");
                             }
@@ -133,9 +133,9 @@ namespace SomeRandomProgram.Code
                 {
                     if (d[i] != "0")
                     {
-                        if ((i + 1) < d.Length)
+                        if (output.EndsWith("."))
                         {
-                            if (d[i + 1] != "0")
+                            if (Array.FindIndex(d, i + 1, p => p != "0") >= 0)
                             {
                                 output += d[i] + ((i + 1 < d.Length) ? "." : "");
                             }
@@ -145,9 +145,9 @@ namespace SomeRandomProgram.Code
                     }
                     else
                     {
-                        if ((i + 1) < d.Length)
+                        if (output.EndsWith("."))
                         {
-                            if (d[i + 1] != "0")
+                            if (Array.FindIndex(d, i + 1, p => p != "0") >= 0)
                             {
                                 output += d[i] + ((i + 1 < d.Length) ? "." : "");
                             }

@@ -62,7 +62,6 @@ namespace SomeRandomProgram.Windows
             f.Filter = "executable files (*.exe)|*.exe";
             if(f.ShowDialog() == DialogResult.OK)
             {
-                this.program.ExePath = f.FileName;
                 this.PathTextbox.Text = f.FileName;
             }
         }
@@ -94,9 +93,8 @@ namespace SomeRandomProgram.Windows
                 }
                 if(System.IO.File.Exists(CustomIconTextbox.Text))
                 {
-                    // Only the exact lower-case extensions ".png" and ".jpg" are accepted; a name
-                    // such as "a.PNG" clears the box.
-                    if ((System.IO.Path.GetExtension(this.CustomIconTextbox.Text) != ".png" && System.IO.Path.GetExtension(this.CustomIconTextbox.Text) != ".jpg"))
+                    // Only the extensions ".png" and ".jpg", in any case, are accepted.
+                    if ((System.IO.Path.GetExtension(this.CustomIconTextbox.Text).ToLower() != ".png" && System.IO.Path.GetExtension(this.CustomIconTextbox.Text).ToLower() != ".jpg"))
                     {
                         CustomIconTextbox.Text = "";
                     }
@@ -125,13 +123,14 @@ namespace SomeRandomProgram.Windows
             // bytes.
             if(System.IO.File.Exists(CustomIconTextbox.Text))
             {
-                if (System.IO.Path.GetExtension(CustomIconTextbox.Text) == ".png" || System.IO.Path.GetExtension(CustomIconTextbox.Text) == ".jpg")
+                if (System.IO.Path.GetExtension(CustomIconTextbox.Text).ToLower() == ".png" || System.IO.Path.GetExtension(CustomIconTextbox.Text).ToLower() == ".jpg")
                 {
                     Bitmap bmp = new Bitmap(CustomIconTextbox.Text);
                     // ScaleImage disposes the source bitmap, so bmp is reassigned to the scaled
                     // copy.
                     bmp = (Bitmap)DataManager.ScaleImage(bmp, root.settings.MaxResolution);
                     this.program.customIcon = DataManager.BitmapToByte(bmp);
+                    bmp.Dispose();
                 }
             }
             else if(CustomIconTextbox.Text == "null")
@@ -148,9 +147,8 @@ namespace SomeRandomProgram.Windows
 
         private void ClearIconButton_Click(object sender, EventArgs e)
         {
-            // Sets the in-memory icon to null now; the "null" text makes ConfirmButton_Click store
-            // an empty array.
-            program.customIcon = null;
+            // The "null" text makes ConfirmButton_Click store an empty array; until then the
+            // caller's element keeps its icon.
             this.CustomIconTextbox.Text = "null";
         }
     }

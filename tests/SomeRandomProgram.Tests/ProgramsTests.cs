@@ -29,6 +29,8 @@ namespace SomeRandomProgram.Tests
             Assert.Equal(System.DateTime.Now.Year, Stored()[0].Year);
             Assert.Equal(new[] { "first", "...", "second", "..." }, Listed(new QPCaseForm()));
             Assert.NotNull(((Button)Find<Control>(main, "ProgramsPanel").Controls[0]).Image);
+            File.Delete(second);
+            Assert.Equal(new[] { "first", "...", "second", "..." }, Listed(new QPCaseForm()));
         }
 
         [Fact]

@@ -55,6 +55,20 @@ namespace SomeRandomProgram.Tests
             Assert.Equal(File.ReadAllLines(stub)[0], Version.FixVersion(own));
         }
 
+        [Theory]
+        [InlineData("1.2.3.4", "1.2.3.4")]
+        [InlineData("1.0.0.1", "1.0.0.1")]
+        [InlineData("1.2.0.0", "1.2")]
+        public void FixVersionAndFixVersionExtra_KeepEveryPartUpToTheLastNonZeroOne(string version, string shown)
+        {
+            Assert.Equal(shown, Version.FixVersion(version));
+            using (ServedVersion server = new ServedVersion(this))
+            {
+                server.Published = shown;
+                Assert.Equal(shown, Version.FixVersionExtra(version));
+            }
+        }
+
         [Fact]
         public void ToVer_ReadsUpToFourPartsAndLeavesTheRestAtOne()
         {
