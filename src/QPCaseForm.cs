@@ -79,7 +79,8 @@ namespace SomeRandomProgram
                 run.Location = new Point(10, 10 + i * 46);
                 run.Size = new Size(ProgramsPanel.Width - 76, 40);
                 run.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-                run.Image = new Bitmap(program.GetProgramIcon(), 32, 32);
+                using (Bitmap icon = program.GetProgramIcon())
+                    run.Image = new Bitmap(icon, 32, 32);
                 run.ImageAlign = ContentAlignment.MiddleLeft;
                 run.TextImageRelation = TextImageRelation.ImageBeforeText;
                 run.TextAlign = ContentAlignment.MiddleLeft;
