@@ -12,8 +12,7 @@ namespace SomeRandomProgram.Code
         /// </summary>
         public static void CheckDataFile()
         {
-            string sourcePath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC";
-            List<ProgramElement> elements = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\Data.json"));
+            JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\QPC\\Data.json"));
         }
     }
 }
