@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using SomeRandomProgram.Code;
 
 namespace SomeRandomProgram.Code
 {
@@ -36,13 +35,13 @@ namespace SomeRandomProgram.Code
             {
                 if (File.Exists(dataPath))
                 {
-                    List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
+                    List<ProgramElement> allPrograms = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
                     // Only one entry is replaced: the one with the same ExePath, else, when the
                     // path was changed, the one with the same added time.
-                    int i = allProgramLines.FindIndex(p => p.ExePath == newData.ExePath);
+                    int i = allPrograms.FindIndex(p => p.ExePath == newData.ExePath);
                     if (i < 0)
                     {
-                        i = allProgramLines.FindIndex(p => p.Year == newData.Year &&
+                        i = allPrograms.FindIndex(p => p.Year == newData.Year &&
                         p.Month == newData.Month &&
                         p.Day == newData.Day &&
                         p.Hour == newData.Hour &&
@@ -50,9 +49,9 @@ namespace SomeRandomProgram.Code
                     }
                     if (i >= 0)
                     {
-                        allProgramLines[i] = newData;
+                        allPrograms[i] = newData;
                     }
-                    string modifiedJSON = JsonConvert.SerializeObject(allProgramLines, Formatting.Indented);
+                    string modifiedJSON = JsonConvert.SerializeObject(allPrograms, Formatting.Indented);
                     File.WriteAllText(dataPath, modifiedJSON);
                 }
             }
@@ -65,16 +64,16 @@ namespace SomeRandomProgram.Code
             {
                 if (File.Exists(dataPath))
                 {
-                    List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
+                    List<ProgramElement> allPrograms = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
                     // Walks backwards so that RemoveAt skips no element.
-                    for (int i = allProgramLines.Count - 1; i >= 0; i--)
+                    for (int i = allPrograms.Count - 1; i >= 0; i--)
                     {
-                        if (allProgramLines[i].ExePath == element.ExePath)
+                        if (allPrograms[i].ExePath == element.ExePath)
                         {
-                            allProgramLines.RemoveAt(i);
+                            allPrograms.RemoveAt(i);
                         }
                     }
-                    string modifiedJSON = JsonConvert.SerializeObject(allProgramLines, Formatting.Indented);
+                    string modifiedJSON = JsonConvert.SerializeObject(allPrograms, Formatting.Indented);
                     File.WriteAllText(dataPath, modifiedJSON);
                 }
             }
@@ -89,9 +88,9 @@ namespace SomeRandomProgram.Code
             if (!Directory.Exists(folderDirectory)) { Directory.CreateDirectory(folderDirectory); }
             if (File.Exists(dataPath))
             {
-                List<ProgramElement> allProgramLines = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
+                List<ProgramElement> allPrograms = JsonConvert.DeserializeObject<List<ProgramElement>>(File.ReadAllText(dataPath));
                 bool repeated = false;
-                foreach (ProgramElement p in allProgramLines)
+                foreach (ProgramElement p in allPrograms)
                 {
                     if (p.ExePath == element.ExePath) { repeated = true; }
                 }
@@ -100,8 +99,8 @@ namespace SomeRandomProgram.Code
                     MessageBox.Show("This program is already added!", "Can't add this program", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                allProgramLines.Add(element);
-                string modifiedJSON = JsonConvert.SerializeObject(allProgramLines, Formatting.Indented);
+                allPrograms.Add(element);
+                string modifiedJSON = JsonConvert.SerializeObject(allPrograms, Formatting.Indented);
                 File.WriteAllText(dataPath, modifiedJSON);
             }
             else
@@ -119,9 +118,9 @@ namespace SomeRandomProgram.Code
         /// </summary>
         public static string[] SettingsToStringArray()
         {
-            string appDataDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            string settingsPath = System.IO.Path.Combine(appDataDirectory, "Data", "Settings.json");
-            if (Directory.Exists(appDataDirectory))
+            string appDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string settingsPath = System.IO.Path.Combine(appDirectory, "Data", "Settings.json");
+            if (Directory.Exists(appDirectory))
             {
                 if (File.Exists(settingsPath))
                 {
