@@ -9,7 +9,7 @@ namespace SomeRandomProgram.Code
         /// </summary>
         public int Equal(Ver other)
         {
-            int st = 1;
+            int result = 1;
             if (other.major != major)
             {
                 if (other.major < major)
@@ -43,23 +43,23 @@ namespace SomeRandomProgram.Code
                     return 0;
                 }
             }
-            if (other.reversion != reversion)
+            if (other.revision != revision)
             {
-                if (other.reversion < reversion)
+                if (other.revision < revision)
                 {
-                    st = 2;
+                    result = 2;
                 }
                 else
                 {
                     return 0;
                 }
             }
-            return st;
+            return result;
         }
 
         public int major = 1;
         public int minor = 1;
         public int build = 1;
-        public int reversion = 1;
+        public int revision = 1;
     }
 }

@@ -183,7 +183,7 @@ namespace SomeRandomProgram.Code
             if (s.Length >= 3)
                 o.build = int.Parse(s[2]);
             if (s.Length == 4)
-                o.reversion = int.Parse(s[3]);
+                o.revision = int.Parse(s[3]);
             return o;
         }
     }

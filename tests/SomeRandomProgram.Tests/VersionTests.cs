@@ -73,9 +73,9 @@ namespace SomeRandomProgram.Tests
         public void ToVer_ReadsUpToFourPartsAndLeavesTheRestAtOne()
         {
             Ver full = Version.ToVer("2.3.4.5");
-            Assert.Equal(new[] { 2, 3, 4, 5 }, new[] { full.major, full.minor, full.build, full.reversion });
+            Assert.Equal(new[] { 2, 3, 4, 5 }, new[] { full.major, full.minor, full.build, full.revision });
             Ver major = Version.ToVer("7");
-            Assert.Equal(new[] { 7, 1, 1, 1 }, new[] { major.major, major.minor, major.build, major.reversion });
+            Assert.Equal(new[] { 7, 1, 1, 1 }, new[] { major.major, major.minor, major.build, major.revision });
         }
 
         [Theory]
