@@ -52,7 +52,7 @@ namespace SomeRandomProgram.Code
 
         //time params:
         private float time = 0;
-        private int dindex = 0;
+        private int dynamicFlatIndex = 0;
 
         public void ForceRenderUpdate(RenderType rt)
         {
@@ -70,11 +70,11 @@ namespace SomeRandomProgram.Code
                         if (time >= 1)
                         {
                             time = 0;
-                            dindex++;
+                            dynamicFlatIndex++;
                             // The index is allowed to reach Length before it wraps to 0.
-                            if (dindex > DynamicFlatColors.Length)
+                            if (dynamicFlatIndex > DynamicFlatColors.Length)
                             {
-                                dindex = 0;
+                                dynamicFlatIndex = 0;
                             }
                         }
                         break;
