@@ -23,8 +23,7 @@ namespace SomeRandomProgram.Code
             if (File.Exists(dataPath))
             {
                 string[] allProgramLines = File.ReadAllLines(dataPath);
-                ProgramElement[] result = JsonConvert.DeserializeObject<ProgramElement[]>(string.Join("", allProgramLines));
-                return result;
+                return JsonConvert.DeserializeObject<ProgramElement[]>(string.Join("", allProgramLines));
             }
             // Null means no data file exists yet; callers must handle it.
             return null;

@@ -12,8 +12,7 @@ namespace SomeRandomProgram.Code
         public static Color StringRGBToColor(string input)
         {
             string[] split = input.Split(',');
-            Color result = Color.FromArgb(int.Parse(split[0]), int.Parse(split[1]), int.Parse(split[2]));
-            return result;
+            return Color.FromArgb(int.Parse(split[0]), int.Parse(split[1]), int.Parse(split[2]));
         }
 
         /// <summary>
